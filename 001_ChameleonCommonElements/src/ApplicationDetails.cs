@@ -1,0 +1,7 @@
+namespace Chameleon.Common.Elements
+{
+    public class ApplicationDetails
+    {
+       public string HomePageId { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+using Chameleon.Common.UI;
+
+namespace Chameleon.Common.Elements
+{
+    public class ContainerElement : ContainerElementBase
+    {
+    }
+}

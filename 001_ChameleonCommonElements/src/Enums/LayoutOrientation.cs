@@ -1,0 +1,9 @@
+namespace Chameleon.Common.Elements.Enums
+{
+    public enum LayoutOrientation
+    {
+        Vertical,
+        Horizontal
+
+    }
+}

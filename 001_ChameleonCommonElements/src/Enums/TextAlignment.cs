@@ -1,0 +1,10 @@
+namespace Chameleon.Common.Elements.Enums
+{
+  public  enum TextAlignment
+    {
+        Left,
+        Right,
+        Center,
+        Justify
+    }
+}

@@ -1,0 +1,10 @@
+namespace Chameleon.Common.Elements.Enums
+{
+    public enum TextSize
+    {
+        Small,
+        Normal,
+        Large
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace Chameleon.Common.Elements.Interface
+{
+  public  interface IElement
+    {
+        string NavUrl { get; set; }
+    }
+    
+}
