@@ -42,7 +42,7 @@ namespace MobiliseYourBusiness.Common
                     .AddFullWidthImage("res:okonferencji.jpg")
                     .AddTransparentSeparator(20.0f)
                                         .AddCustomText("Mobilise Your Business\nApril 19, 2018\nCopenhagen"
-                    ,TextSize.Big
+                    ,TextSize.Large
                     ,  false, Colors.LightGray, TextAlignment.Left, null)
                     .AddTitleText("Introduction", TextAlignment.Left)
                     .AddText("During the event we would like to introduce Xamarin to you providing substantial information about how to develop outstanding mobile experiences for every platform desired. We will take a look at both Xamarin theory and show you some practical appliances. Focusing on enterprise-class solutions we will also bring Microsoft Azure closer with its Cognitive Services able to provide comprehensive solution for your business’ needs. Last but not least we would like to shed some light on how can Microsoft and Alvirio help bring your ideas to life and explore new opportunities together."
@@ -57,14 +57,14 @@ namespace MobiliseYourBusiness.Common
                     .SetTextColor(Colors.White).SetScrollable(true)
                     .AddFullWidthImage("res:tematy.jpg")
                     .AddTitleText("Xamarin Theory", TextAlignment.Left)
-                    .AddCustomText("Developing outstanding mobile experiences for every platform desired.", TextSize.Big,  false, Colors.LightGray, TextAlignment.Left, null)
+                    .AddCustomText("Developing outstanding mobile experiences for every platform desired.", TextSize.Large,  false, Colors.LightGray, TextAlignment.Left, null)
                     .AddText("If you want to create a successful application, you cannot restrict it to a single platform. But do you really need to employ multiple teams to do the job? What options do you have and how do they differ from each other? This session will give you the answers.", TextAlignment.Left)
                     .AddTitleText("Xamarin Practice", TextAlignment.Left)
-                    .AddCustomText("How to bite three platforms with one bite?", TextSize.Big,  false, Colors.LightGray, TextAlignment.Left, null)
+                    .AddCustomText("How to bite three platforms with one bite?", TextSize.Large,  false, Colors.LightGray, TextAlignment.Left, null)
                     .AddText("During this session we will get introduced to various techniques that can be used to decrease impact of unexpected difficulties. We will talk about how to build a good application, how to integrate it with the backend, how to make it offline-first, can such application communicate with peripheral devices?", TextAlignment.Left)
                 
                     .AddTitleText("Mobile App Innovation", TextAlignment.Left)
-                    .AddCustomText("Microsoft Cognitive Services.", TextSize.Big,  false, Colors.LightGray, TextAlignment.Left, null)
+                    .AddCustomText("Microsoft Cognitive Services.", TextSize.Large,  false, Colors.LightGray, TextAlignment.Left, null)
                     .AddText("Mobile, Cloud & AI - Talking about mobile today is like talking about the PC in early 2000s… it’s everywhere and a part of everything. Mobile + Cloud allow your apps to be high performand and contextual, and looking into the future we see mobile at the heart of the AI Revolution.", TextAlignment.Left)
                     .AddTransparentSeparator(20.0f));
 

@@ -10,7 +10,6 @@ namespace Chameleon.Droid.CoreApp
     using Android.Net;
     using Chameleon.Core.Blocks;
     using Chameleon.Core.Navigation;
-    using Chameleon.Core.Presenter;
     using Chameleon.Core.PresentationHints;
     using Chameleon.Core.ViewModels;
     using Chameleon.Droid.CoreApp.Infrastructure;

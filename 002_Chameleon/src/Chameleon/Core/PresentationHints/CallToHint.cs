@@ -1,0 +1,9 @@
+using MvvmCross.Core.ViewModels;
+
+namespace Chameleon.Core.PresentationHints
+{
+    public class CallToHint : MvxPresentationHint
+    {
+        public string PhoneNumber { get; set; }
+    }
+}

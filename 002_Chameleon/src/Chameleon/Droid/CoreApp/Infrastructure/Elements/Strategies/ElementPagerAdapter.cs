@@ -1,0 +1,26 @@
+using Android.Content;
+using Android.Views;
+using System.Collections.Generic;
+using Android.Support.V4.View;
+
+namespace Chameleon.Droid.CoreApp.Infrastructure.Elements.Strategies
+{
+    // The pages of a PagerElement, made beforehand by their strategies.
+    public class ElementPagerAdapter : PagerAdapter
+    {
+        private readonly IList<View> _pages;
+
+        public ElementPagerAdapter(IList<View> pages)
+        {
+            _pages = pages;
+        }
+
+        public override int Count => _pages.Count;
+
+        public override object InstantiateItem(ViewGroup container, int position)
+        {
+            container.AddView(_pages[position]);
+            return _pages[position];
+        }
+    }
+}
