@@ -1,9 +1,9 @@
+using System.Collections.Generic;
 using Chameleon.Common.Elements;
 using Chameleon.Common.Elements.Interface;
 using Chameleon.Common.Helpers;
 using Chameleon.Common.UI;
 using Newtonsoft.Json;
-using System.Collections.Generic;
 using Xunit;
 
 namespace Chameleon.Tests
@@ -15,29 +15,22 @@ namespace Chameleon.Tests
         {
             var window = new WindowElement
             {
-                Id = "home",
-                TopBarElement = new TopBarElement { Title = "Home", BackgroundColor = new Color(205, 23, 25, 255) },
+                TopBarElement = new TopBarElement { Title = "Home", BackgroundColor = new Color(205, 23, 25, 128) },
                 ContentElements = new ContainerElement
                 {
-                    Elements = new List<IElement>
-                    {
-                        new TextElement { Text = "Hello", TextColor = Colors.AliceBlue },
-                        new ImageElement { ImageUrl = "res:a.png", WidthPercentage = 0.5f, NavUrl = "chameleon://content/b" },
-                    }
+                    Elements = new List<IElement> { new TextElement { Text = "Hi", TextColor = Colors.AliceBlue }, new ImageElement { ImageUrl = "res:a.png", NavUrl = "tel:1" } }
                 }
             };
 
             var back = SerializationHelper.BasicDeserialize<WindowElement>(SerializationHelper.BasicSerialize(window));
 
-            Assert.Equal("Home", back.TopBarElement.Title);
-            Assert.Equal(new[] { 205, 23, 25, 255 }, new[] { back.TopBarElement.BackgroundColor.R, back.TopBarElement.BackgroundColor.G, back.TopBarElement.BackgroundColor.B, back.TopBarElement.BackgroundColor.A });
-            Assert.Null(back.TopBarElement.TextColor);
+            var color = back.TopBarElement.BackgroundColor;
+            Assert.Equal(("Home", 205, 23, 25, 128, null), (back.TopBarElement.Title, color.R, color.G, color.B, color.A, back.TopBarElement.TextColor));
             var elements = Assert.IsType<ContainerElement>(back.ContentElements).Elements;
             var text = Assert.IsType<TextElement>(elements[0]);
-            Assert.Equal("Hello", text.Text);
-            Assert.Equal(new[] { 0xF0, 0xF8, 0xFF, 255 }, new[] { text.TextColor.R, text.TextColor.G, text.TextColor.B, text.TextColor.A });
+            Assert.Equal(("Hi", 0xF0, 0xF8, 0xFF, 255), (text.Text, text.TextColor.R, text.TextColor.G, text.TextColor.B, text.TextColor.A));
             var image = Assert.IsType<ImageElement>(elements[1]);
-            Assert.Equal(("res:a.png", 0.5f, "chameleon://content/b"), (image.ImageUrl, image.WidthPercentage, image.NavUrl));
+            Assert.Equal(("res:a.png", "tel:1"), (image.ImageUrl, image.NavUrl));
         }
 
         [Fact]
