@@ -118,6 +118,11 @@ namespace Android.Net
     }
 }
 
+namespace Java.Lang
+{
+    public class Object { }
+}
+
 namespace Java.Util
 {
     public class Locale

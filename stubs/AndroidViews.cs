@@ -16,7 +16,7 @@ namespace Android.Views
     [Flags]
     public enum GravityFlags { CenterHorizontal = 1, Left = 3, Right = 5 }
 
-    public class View
+    public class View : Java.Lang.Object
     {
         public View(Context context) { }
 
@@ -46,7 +46,7 @@ namespace Android.Views
 
         public View GetChildAt(int index) => _children[index];
         public void AddView(View child) => _children.Add(child);
-        public void RemoveAllViews() => _children.Clear();
+        public void RemoveView(View child) => _children.Remove(child);
 
         public class LayoutParams
         {
@@ -187,13 +187,16 @@ namespace Android.Support.V4.View
     {
         public abstract int Count { get; }
 
-        public abstract object InstantiateItem(ViewGroup container, int position);
+        public abstract bool IsViewFromObject(Android.Views.View view, Java.Lang.Object @object);
+        public abstract Java.Lang.Object InstantiateItem(ViewGroup container, int position);
+        public virtual void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object) => throw new NotSupportedException();
     }
 
     public class ViewPager : ViewGroup
     {
         private PagerAdapter _adapter;
         private int _currentItem;
+        private Java.Lang.Object _shown;
 
         public ViewPager(Context context) : base(context) { }
 
@@ -211,13 +214,13 @@ namespace Android.Support.V4.View
             set { ShowPage(value); PageSelected?.Invoke(this, new PageSelectedEventArgs(value)); }
         }
 
-        // One page at a time: the page shown is the pager's only child.
+        // One page at a time: the page shown is the pager's only child; the adapter removes the one left.
         private void ShowPage(int position)
         {
+            if (_shown != null)
+                _adapter.DestroyItem(this, _currentItem, _shown);
             _currentItem = position;
-            RemoveAllViews();
-            if (position < _adapter.Count)
-                _adapter.InstantiateItem(this, position);
+            _shown = position < _adapter.Count ? _adapter.InstantiateItem(this, position) : null;
         }
 
         public class PageSelectedEventArgs : EventArgs

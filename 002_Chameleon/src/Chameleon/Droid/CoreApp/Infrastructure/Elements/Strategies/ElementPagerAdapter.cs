@@ -17,10 +17,20 @@ namespace Chameleon.Droid.CoreApp.Infrastructure.Elements.Strategies
 
         public override int Count => _pages.Count;
 
-        public override object InstantiateItem(ViewGroup container, int position)
+        public override bool IsViewFromObject(View view, Java.Lang.Object @object)
+        {
+            return view == @object;
+        }
+
+        public override Java.Lang.Object InstantiateItem(ViewGroup container, int position)
         {
             container.AddView(_pages[position]);
             return _pages[position];
+        }
+
+        public override void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object)
+        {
+            container.RemoveView((View)@object);
         }
     }
 }
