@@ -13,6 +13,8 @@ namespace Android.Views
 {
     public enum ViewStates { Visible, Gone }
 
+    public enum TextAlignment { Gravity, Center }
+
     [Flags]
     public enum GravityFlags { CenterHorizontal = 1, Left = 3, Right = 5 }
 

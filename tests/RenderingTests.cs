@@ -10,6 +10,7 @@ using Android.Views;
 using Android.Widget;
 using Chameleon.Common.Elements;
 using Chameleon.Common.Elements.Enums;
+using TextAlignment = Chameleon.Common.Elements.Enums.TextAlignment;
 using Chameleon.Common.Elements.Extras;
 using Chameleon.Common.Elements.Interface;
 using Chameleon.Droid.CoreApp.Infrastructure;

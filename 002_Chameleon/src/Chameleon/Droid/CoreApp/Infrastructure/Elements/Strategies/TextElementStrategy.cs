@@ -7,6 +7,7 @@ using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.Text;
 using Chameleon.Common.Elements.Enums;
+using TextAlignment = Chameleon.Common.Elements.Enums.TextAlignment;
 
 namespace Chameleon.Droid.CoreApp.Infrastructure.Elements.Strategies
 {
